@@ -1,0 +1,34 @@
+using System.Diagnostics;
+using FastVSL.Core.Patterns;
+using FastVSL.Models.PublishSettings;
+using UnityEngine;
+
+namespace FastVSL.ExportVideo.FastFowrard.Decorators
+{
+	/// <summary>
+	///     Proxy implementation for FastForward
+	/// </summary>
+	public class FastForwardMarginProxy : IFactory<ProcessStartInfo, IVideoSettingsModel>
+	{
+		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _marginStrategy;
+		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _noMarginStrategy;
+
+		public FastForwardMarginProxy(IFactory<ProcessStartInfo, IVideoSettingsModel> marginStrategy,
+			IFactory<ProcessStartInfo, IVideoSettingsModel> noMarginStrategy)
+		{
+			_marginStrategy = marginStrategy;
+			_noMarginStrategy = noMarginStrategy;
+		}
+
+		public ProcessStartInfo Create(IVideoSettingsModel args)
+		{
+			var margins = args as IMargins;
+			// Rect equality compares all four fields, so any non-zero x, y, width or height
+			// selects the margin strategy; settings without IMargins always take the no-margin
+			// one.
+			var exportAudioStrategy = margins != null && !margins.Margins.Equals(Rect.zero) ? _marginStrategy : _noMarginStrategy;
+
+			return exportAudioStrategy.Create(args);
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System.Diagnostics;
+using FastVSL.Core.Patterns;
+using FastVSL.Core.Patterns.Decorators;
+
+namespace FastVSL.ExportVideo.FastFowrard.Decorators
+{
+	/// <summary>
+	///     Modificator for custom FastForward arguments
+	/// </summary>
+	public class FastForwardOverrideOutputDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	{
+		public FastForwardOverrideOutputDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(
+			factory)
+		{
+		}
+
+		public override ProcessStartInfo Create(IVideoSettingsModel args)
+		{
+			var info = Factory.Create(args);
+			// Asks the encoder to overwrite an existing output file; appended after whatever the
+			// wrapped factory produced.
+			info.Arguments += " -y";
+
+			return info;
+		}
+	}
+}

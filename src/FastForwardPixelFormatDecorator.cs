@@ -1,0 +1,31 @@
+using System.Diagnostics;
+using FastVSL.Core.Patterns;
+using FastVSL.Core.Patterns.Decorators;
+
+namespace FastVSL.ExportVideo.FastFowrard.Decorators
+{
+	/// <summary>
+	///     Modificator for custom FastForward arguments
+	/// </summary>
+	public class FastForwardPixelFormatDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	{
+		/// <summary>
+		/// Fixed at construction; every export built here uses it regardless of the settings model.
+		/// </summary>
+		private readonly string _pixelFormat;
+
+		public FastForwardPixelFormatDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory, string pixelFormat) : base(factory)
+		{
+			_pixelFormat = pixelFormat;
+		}
+
+		public override ProcessStartInfo Create(IVideoSettingsModel args)
+		{
+			var info = Factory.Create(args);
+			// Inserted unquoted, so it must be a single token.
+			info.Arguments += $" -pix_fmt {_pixelFormat}";
+
+			return info;
+		}
+	}
+}

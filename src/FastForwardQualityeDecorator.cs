@@ -1,0 +1,23 @@
+using System.Diagnostics;
+using FastVSL.Core.Patterns;
+using FastVSL.Core.Patterns.Decorators;
+
+namespace FastVSL.ExportVideo.FastFowrard.Decorators
+{
+	public class FastForwardQualityeDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	{
+		public FastForwardQualityeDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
+		{
+		}
+
+		public override ProcessStartInfo Create(IVideoSettingsModel args)
+		{
+			var info = Factory.Create(args);
+			// VideoQuality is passed as given with no range check, so it must already be valid for
+			// -crf.
+			info.Arguments += $" -crf {args.VideoQuality}";
+
+			return info;
+		}
+	}
+}
