@@ -1,4 +1,5 @@
 using System.IO;
+using FastVSL.Example;
 using FastVSL.ExportVideo;
 using UnityEngine;
 using Xunit;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using FastVSL.Core.Processes;
+using FastVSL.Example;
 using FastVSL.ExportVideo.FastFowrard;
 using Xunit;
 

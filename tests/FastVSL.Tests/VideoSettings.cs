@@ -9,6 +9,6 @@ namespace FastVSL.Tests
 	{
 		public string PathToAudioTrack { get; set; }
 
-		public int VideoQuality { get; set; } = 23;
+		public int VideoQuality { get; set; }
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using FastVSL.Core.Patterns;
 using FastVSL.ExportVideo;
 
-namespace FastVSL.Tests
+namespace FastVSL.Example
 {
 	/// <summary>
 	///     The caller's own factory, creating through the given function

@@ -4,7 +4,7 @@ using FastVSL.Core.Patterns;
 using FastVSL.ExportVideo;
 using FastVSL.ExportVideo.FastFowrard.Decorators;
 
-namespace FastVSL.Tests
+namespace FastVSL.Example
 {
 	/// <summary>
 	///     Joins the decorators as a caller does, and steps coroutines as Unity does

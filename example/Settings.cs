@@ -2,13 +2,17 @@ using FastVSL.ExportVideo;
 using FastVSL.Models.PublishSettings;
 using UnityEngine;
 
-namespace FastVSL.Tests
+namespace FastVSL.Example
 {
 	/// <summary>
 	///     Settings as a caller gives them, margins and metadata included
 	/// </summary>
-	public class Settings : VideoSettings, IMetadataModel, IMargins
+	public class Settings : IVideoSettingsModel, IMetadataModel, IMargins
 	{
+		public string PathToAudioTrack { get; set; }
+
+		public int VideoQuality { get; set; } = 23;
+
 		public string Title { get; set; }
 
 		public string Description { get; set; }
