@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Diagnostics;
 using FastVSL.Core.Patterns;
@@ -29,7 +30,7 @@ namespace FastVSL.Example
 		/// <summary>
 		///     Steps a yielded IEnumerator to its end before going on; each yielded null is one frame
 		/// </summary>
-		public static void Step(IEnumerator coroutine, System.Action frame)
+		public static void Step(IEnumerator coroutine, Action frame)
 		{
 			while (coroutine.MoveNext())
 			{

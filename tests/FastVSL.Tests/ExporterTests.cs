@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using FastVSL.Core.Processes;
 using FastVSL.Example;
 using FastVSL.ExportVideo.FastFowrard;
@@ -21,10 +23,10 @@ namespace FastVSL.Tests
 			return new Exporter(videoPath, new ProcessLauncher(), Chain.Join(program, videoInput, videoPath), ".mp4");
 		}
 
-		private void Export(Exporter exporter, System.Action frame = null)
+		private void Export(Exporter exporter, Action frame = null)
 		{
 			Chain.Step(exporter.ExportVideo(new Settings(), _successed.Add, _failed.Add),
-				frame ?? (() => System.Threading.Thread.Sleep(10)));
+				frame ?? (() => Thread.Sleep(10)));
 		}
 
 		[Fact]
@@ -61,7 +63,7 @@ namespace FastVSL.Tests
 
 			Export(exporter, () =>
 			{
-				System.Threading.Thread.Sleep(10);
+				Thread.Sleep(10);
 				if (++frames == 50)
 					exporter.RequestStopExport();
 				Assert.True(frames < 100, "the encoder still runs after the stop");
