@@ -59,15 +59,22 @@ namespace FastVSL.Tests
 		{
 			var video = Path.Combine(Directory.CreateTempSubdirectory().FullName, "video.mp4");
 			var exporter = Exporter("ffmpeg", "-v error -f lavfi -i testsrc=duration=3600:size=321x241:rate=10", video);
-			var frames = 0;
 
-			Export(exporter, () =>
+			// The second export on the same exporter runs until its own stop.
+			for (var export = 0; export < 2; export++)
 			{
-				Thread.Sleep(10);
-				if (++frames == 50)
-					exporter.RequestStopExport();
-				Assert.True(frames < 100, "the encoder still runs after the stop");
-			});
+				var frames = 0;
+
+				Export(exporter, () =>
+				{
+					Thread.Sleep(10);
+					if (++frames == 50)
+						exporter.RequestStopExport();
+					Assert.True(frames < 100, "the encoder still runs after the stop");
+				});
+
+				Assert.Equal(50, frames);
+			}
 
 			Assert.Empty(_successed);
 			Assert.Empty(_failed);

@@ -37,13 +37,15 @@ namespace FastVSL.ExportVideo.FastFowrard
 		public IEnumerator ExportVideo(IVideoSettingsModel videoSettings, UnityAction<string> successed,
 			UnityAction<string> failed)
 		{
+			IsRequireStopExport = false;
+
 			yield return _processLauncher.RunAsync(_processStartInfoFactory.Create(videoSettings), () => IsRequireStopExport, () =>
 			{
 				successed(_videoPath.Create(videoSettings));
 			}, error =>
 			{
-				// After RequestStopExport, errors are neither logged nor reported to the failed
-				// callback.
+				// After RequestStopExport during this export, errors are neither logged nor reported
+				// to the failed callback.
 				if (!IsRequireStopExport)
 				{
 					UnityEngine.Debug.LogException(error);
