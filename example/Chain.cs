@@ -3,7 +3,7 @@ using System.Collections;
 using System.Diagnostics;
 using FastVSL.Core.Patterns;
 using FastVSL.ExportVideo;
-using FastVSL.ExportVideo.FastFowrard.Decorators;
+using FastVSL.ExportVideo.FFmpeg.Decorators;
 
 namespace FastVSL.Example
 {
@@ -18,13 +18,13 @@ namespace FastVSL.Example
 			var audio = new Factory<ProcessStartInfo>(settings =>
 				new ProcessStartInfo(program, $"{videoInput} -i \"{settings.PathToAudioTrack}\" -shortest -vf"));
 			var noAudio = new Factory<ProcessStartInfo>(settings => new ProcessStartInfo(program, $"{videoInput} -vf"));
-			var withAudio = new FastForwardAudioProxy(audio, noAudio);
-			var framed = new FastForwardMarginProxy(new FastForwardMarginDecorator(withAudio),
-				new FastForwardNormalizedScaleDecorator(withAudio));
-			var encoded = new FastForwardPixelFormatDecorator(new FastForwardQualityeDecorator(framed), "yuv420p");
+			var withAudio = new FFmpegAudioProxy(audio, noAudio);
+			var framed = new FFmpegMarginProxy(new FFmpegMarginDecorator(withAudio),
+				new FFmpegNormalizedScaleDecorator(withAudio));
+			var encoded = new FFmpegPixelFormatDecorator(new FFmpegQualityeDecorator(framed), "yuv420p");
 
-			return new FastForwardDestinationFileNameDecorator(
-				new FastForwardOverrideOutputDecorator(new FastForwardMetadataDecorator(encoded)), videoPath);
+			return new FFmpegDestinationFileNameDecorator(
+				new FFmpegOverrideOutputDecorator(new FFmpegMetadataDecorator(encoded)), videoPath);
 		}
 
 		/// <summary>

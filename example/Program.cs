@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using FastVSL.Core.Processes;
-using FastVSL.ExportVideo.FastFowrard;
+using FastVSL.ExportVideo.FFmpeg;
 
 namespace FastVSL.Example
 {

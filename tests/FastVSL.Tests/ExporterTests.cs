@@ -4,7 +4,7 @@ using System.IO;
 using System.Threading;
 using FastVSL.Core.Processes;
 using FastVSL.Example;
-using FastVSL.ExportVideo.FastFowrard;
+using FastVSL.ExportVideo.FFmpeg;
 using Xunit;
 
 namespace FastVSL.Tests

@@ -3,19 +3,19 @@ using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 using FastVSL.Utils;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Modificator for custom FastForward metadata arguments
+	///     Modificator for custom FFmpeg metadata arguments
 	/// </summary>
-	public class FastForwardMetadataDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegMetadataDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
 		/// <summary>
 		/// Leading space keeps each option separate from the arguments already built.
 		/// </summary>
 		private const string _FORMAT = " -{0}={1}";
 
-		public FastForwardMetadataDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
+		public FFmpegMetadataDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
 		{
 		}
 

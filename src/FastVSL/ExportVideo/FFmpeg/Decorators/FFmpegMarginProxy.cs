@@ -3,17 +3,17 @@ using FastVSL.Core.Patterns;
 using FastVSL.Models.PublishSettings;
 using UnityEngine;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Proxy implementation for FastForward
+	///     Proxy implementation for FFmpeg
 	/// </summary>
-	public class FastForwardMarginProxy : IFactory<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegMarginProxy : IFactory<ProcessStartInfo, IVideoSettingsModel>
 	{
 		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _marginStrategy;
 		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _noMarginStrategy;
 
-		public FastForwardMarginProxy(IFactory<ProcessStartInfo, IVideoSettingsModel> marginStrategy,
+		public FFmpegMarginProxy(IFactory<ProcessStartInfo, IVideoSettingsModel> marginStrategy,
 			IFactory<ProcessStartInfo, IVideoSettingsModel> noMarginStrategy)
 		{
 			_marginStrategy = marginStrategy;

@@ -5,10 +5,10 @@ using FastVSL.Core.Processes;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace FastVSL.ExportVideo.FastFowrard
+namespace FastVSL.ExportVideo.FFmpeg
 {
 	/// <summary>
-	///     Decorator implementation of FastForward video exporting
+	///     Decorator implementation of FFmpeg video exporting
 	/// </summary>
 	public class Exporter : IVideoExporter
 	{

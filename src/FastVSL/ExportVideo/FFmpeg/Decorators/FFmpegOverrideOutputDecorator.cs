@@ -2,14 +2,14 @@ using System.Diagnostics;
 using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Modificator for custom FastForward arguments
+	///     Modificator for custom FFmpeg arguments
 	/// </summary>
-	public class FastForwardOverrideOutputDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegOverrideOutputDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
-		public FastForwardOverrideOutputDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(
+		public FFmpegOverrideOutputDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(
 			factory)
 		{
 		}

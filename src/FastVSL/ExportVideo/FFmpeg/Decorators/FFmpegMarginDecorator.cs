@@ -3,14 +3,14 @@ using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 using FastVSL.Models.PublishSettings;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Modificator for custom FastForward arguments
+	///     Modificator for custom FFmpeg arguments
 	/// </summary>
-	public class FastForwardMarginDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegMarginDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
-		public FastForwardMarginDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
+		public FFmpegMarginDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
 		{
 		}
 

@@ -2,16 +2,16 @@ using System.Diagnostics;
 using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Modificator for custom FastForward arguments
+	///     Modificator for custom FFmpeg arguments
 	/// </summary>
-	public class FastForwardDestinationFileNameDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegDestinationFileNameDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
 		private readonly IFactory<string, IVideoSettingsModel> _videoPath;
 
-		public FastForwardDestinationFileNameDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory, IFactory<string, IVideoSettingsModel> videoPath) : base(factory)
+		public FFmpegDestinationFileNameDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory, IFactory<string, IVideoSettingsModel> videoPath) : base(factory)
 		{
 			_videoPath = videoPath;
 		}

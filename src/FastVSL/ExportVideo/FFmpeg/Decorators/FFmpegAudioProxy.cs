@@ -2,17 +2,17 @@ using System.Diagnostics;
 using System.IO;
 using FastVSL.Core.Patterns;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Proxy implementation for FastForward
+	///     Proxy implementation for FFmpeg
 	/// </summary>
-	public class FastForwardAudioProxy : IFactory<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegAudioProxy : IFactory<ProcessStartInfo, IVideoSettingsModel>
 	{
 		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _audioStrategy;
 		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _noAudioStrategy;
 
-		public FastForwardAudioProxy(IFactory<ProcessStartInfo, IVideoSettingsModel> audioStrategy,
+		public FFmpegAudioProxy(IFactory<ProcessStartInfo, IVideoSettingsModel> audioStrategy,
 			IFactory<ProcessStartInfo, IVideoSettingsModel> noAudioStrategy)
 		{
 			_audioStrategy = audioStrategy;

@@ -2,11 +2,11 @@ using System.Diagnostics;
 using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
-	public class FastForwardQualityeDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegQualityeDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
-		public FastForwardQualityeDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
+		public FFmpegQualityeDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
 		{
 		}
 

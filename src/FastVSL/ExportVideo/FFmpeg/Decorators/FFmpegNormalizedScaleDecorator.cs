@@ -2,15 +2,15 @@ using System.Diagnostics;
 using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Modificator for custom FastForward arguments
+	///     Modificator for custom FFmpeg arguments
 	///     Needed to make the video dimensions magnitude of 2
 	/// </summary>
-	public class FastForwardNormalizedScaleDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegNormalizedScaleDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
-		public FastForwardNormalizedScaleDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
+		public FFmpegNormalizedScaleDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
 		{
 		}
 

@@ -2,19 +2,19 @@ using System.Diagnostics;
 using FastVSL.Core.Patterns;
 using FastVSL.Core.Patterns.Decorators;
 
-namespace FastVSL.ExportVideo.FastFowrard.Decorators
+namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
 	/// <summary>
-	///     Modificator for custom FastForward arguments
+	///     Modificator for custom FFmpeg arguments
 	/// </summary>
-	public class FastForwardPixelFormatDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegPixelFormatDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
 		/// <summary>
 		/// Fixed at construction; every export built here uses it regardless of the settings model.
 		/// </summary>
 		private readonly string _pixelFormat;
 
-		public FastForwardPixelFormatDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory, string pixelFormat) : base(factory)
+		public FFmpegPixelFormatDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory, string pixelFormat) : base(factory)
 		{
 			_pixelFormat = pixelFormat;
 		}
