@@ -21,7 +21,7 @@ namespace FastVSL.Example
 			var withAudio = new FFmpegAudioProxy(audio, noAudio);
 			var framed = new FFmpegMarginProxy(new FFmpegMarginDecorator(withAudio),
 				new FFmpegNormalizedScaleDecorator(withAudio));
-			var encoded = new FFmpegPixelFormatDecorator(new FFmpegQualityeDecorator(framed), "yuv420p");
+			var encoded = new FFmpegPixelFormatDecorator(new FFmpegQualityDecorator(framed), "yuv420p");
 
 			return new FFmpegDestinationFileNameDecorator(
 				new FFmpegOverrideOutputDecorator(new FFmpegMetadataDecorator(encoded)), videoPath);

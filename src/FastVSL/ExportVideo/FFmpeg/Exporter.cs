@@ -17,13 +17,13 @@ namespace FastVSL.ExportVideo.FFmpeg
 		private readonly IFactory<ProcessStartInfo, IVideoSettingsModel> _processStartInfoFactory;
 
 		public Exporter(IFactory<string, IVideoSettingsModel> videoPath, IProcessLauncher processLauncher,
-			IFactory<ProcessStartInfo, IVideoSettingsModel> processStartInfoFactory, string fileExstention)
+			IFactory<ProcessStartInfo, IVideoSettingsModel> processStartInfoFactory, string fileExtension)
 		{
 			_videoPath = videoPath;
 			_processLauncher = processLauncher;
 			_processStartInfoFactory = processStartInfoFactory;
 
-			FileExtension = fileExstention;
+			FileExtension = fileExtension;
 		}
 
 		public string FileExtension { get; private set; }

@@ -4,9 +4,9 @@ using FastVSL.Core.Patterns.Decorators;
 
 namespace FastVSL.ExportVideo.FFmpeg.Decorators
 {
-	public class FFmpegQualityeDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
+	public class FFmpegQualityDecorator : FactoryDecorator<ProcessStartInfo, IVideoSettingsModel>
 	{
-		public FFmpegQualityeDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
+		public FFmpegQualityDecorator(IFactory<ProcessStartInfo, IVideoSettingsModel> factory) : base(factory)
 		{
 		}
 
