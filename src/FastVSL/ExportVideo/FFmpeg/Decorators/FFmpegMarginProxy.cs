@@ -26,9 +26,9 @@ namespace FastVSL.ExportVideo.FFmpeg.Decorators
 			// Rect equality compares all four fields, so any non-zero x, y, width or height
 			// selects the margin strategy; settings without IMargins always take the no-margin
 			// one.
-			var exportAudioStrategy = margins != null && !margins.Margins.Equals(Rect.zero) ? _marginStrategy : _noMarginStrategy;
+			var exportMarginStrategy = margins != null && !margins.Margins.Equals(Rect.zero) ? _marginStrategy : _noMarginStrategy;
 
-			return exportAudioStrategy.Create(args);
+			return exportMarginStrategy.Create(args);
 		}
 	}
 }
